@@ -1,0 +1,237 @@
+using Cyladex.SmartLogic;
+using System;
+using System.IO;
+using System.Xml;
+using System.Text;
+using System.Drawing;
+using System.Net.NetworkInformation;
+using be.cyladex.nbtbase.classes;
+namespace SmartLogic
+{
+    public class CTXmlReader
+    {
+        public const string WIDTHPROPERTY = "Width";
+        public const string HEIGHTPROPERTY = "Height";
+        public const string CENTRALESPROPERTY = "Centrales";
+        public const string FILEPROPERTY = "File";
+        public const string ALARMSPROPERTY = "Alarms";
+        public const string FULLSCREENPROPERTY = "FullScreen";
+        public const string AUDIOFEEDBACKPROPERTY = "AuditiveFeedback";
+        public const string ALARMSEDITBALEPROPERTY = "AlarmsEditable";
+        public const string OVERVIEWNAMEPROPERTY = "OverviewName";
+        public const string OVERVIEWIMAGEPROPERTY = "OverviewImage";
+        public const string ADDED_TO_OVERVIEW_PAGE_PROPERTY = "AddedToOverviewPage";
+
+        public const string NAMEPROPERTY = "Name";
+        public const string URLPROPERTY = "Url";
+        public const string XPOSITIONPROPERTY = "XPosition";
+        public const string YPOSITIONPROPERTY = "YPosition";
+        public const string TEXTPROPERTY = "Text";
+        public const string TEXTLOCATIONPROPERTY = "TextLocation";
+        public const string TEXTENABLEDPROPERTY = "TextEnabled";
+
+        private static string mDirectory = System.Environment.CurrentDirectory + "/Pages/";
+        private XmlDocument mDoc;
+
+        public CTXmlReader()
+        {
+            // FindOverviewFile returns a full path when a match exists; otherwise it returns the
+            // bare name "overview".
+            string xmlAsStr = File.ReadAllText(mDirectory + CTXmlReader.FindOverviewFile());
+            // The text is re-encoded as code page 1252 before parsing, so characters outside that
+            // code page are lost or replaced.
+            byte[] xmlAsBytes = Encoding.GetEncoding(1252).GetBytes(xmlAsStr);
+            mDoc = new XmlDocument();
+            mDoc.Load(new MemoryStream(xmlAsBytes));
+        }
+
+        public GuiTable Read()
+        {
+            try
+            {
+                GuiTable guiTable = new GuiTable(false);
+                // The first child node of the document is treated as the root element.
+                XmlNode node = mDoc.FirstChild;
+
+                // Absent attributes fall back to the defaults given, but a present, non-numeric
+                // value makes int.Parse throw.
+                guiTable.mHoogte = int.Parse(ReadAttributeFromXmlNode(node, "Height", "650"));
+                guiTable.mBreedte = int.Parse(ReadAttributeFromXmlNode(node, "Width", "800"));
+
+                guiTable.mFullscreen = bool.Parse(ReadAttributeFromXmlNode(node, "FullScreen", "false"));
+                guiTable.mAudioFB = bool.Parse(ReadAttributeFromXmlNode(node, "AuditiveFeedback", "false"));
+                guiTable.mAlamrEditable = bool.Parse(ReadAttributeFromXmlNode(node, "AlarmsEditable", "false"));
+
+                String overviewName = ReadAttributeFromXmlNode(node, "OverviewName", "Overview page");
+
+                guiTable.mSkin = 3;
+                TTPage page = new TTPage(overviewName, CTXmlReader.FindOverviewFile(), Color.Black, 1);
+                guiTable.mPages.Add(page);
+
+                XmlNodeList connections = node.SelectNodes("Centrales/Central");
+                foreach (XmlNode connection in connections)
+                {
+                    string name = ReadAttributeFromXmlNode(connection, "Name", null);
+                    string subPageName = ReadAttributeFromXmlNode(connection, "Url", "");
+
+                    int x = int.Parse(ReadAttributeFromXmlNode(connection, "XPosition", "128"));
+                    int y = int.Parse(ReadAttributeFromXmlNode(connection, "YPosition", "128"));
+                    int width = int.Parse(ReadAttributeFromXmlNode(connection, "Width", "128"));
+                    int height = int.Parse(ReadAttributeFromXmlNode(connection, "Height", "128"));
+                    int textLocation = int.Parse(ReadAttributeFromXmlNode(connection, "TextLocation", "3"));
+
+                    string overviewImageName = ReadAttributeFromXmlNode(connection, "Url", "");
+                    String text = ReadAttributeFromXmlNode(connection, "Text", "");
+
+                    string installationInfo = ReadAttributeFromXmlNode(connection, "InstallationInfo", null);
+
+                    bool textEnabled = bool.Parse(ReadAttributeFromXmlNode(connection, "TextEnabled", "true"));
+                    bool addedToOverviewPage = bool.Parse(ReadAttributeFromXmlNode(connection, "AddedToOverviewPage", "false"));
+
+                    // Entries without AddedToOverviewPage="true" are skipped entirely.
+                    if (addedToOverviewPage)
+                    {
+                        // With text disabled, the entry links to a sub-installation page; with
+                        // text enabled, it is only a plain item with no installation.
+                        if (!textEnabled)
+                        {
+                            Installation installation = readSubInstallation(guiTable, name, subPageName);
+                            // A sub-installation that fails to load is dropped silently, and no
+                            // item is added for it.
+                            if (installation != null)
+                            {
+                                installation.ExtraInfo = installationInfo;
+                                // readSubInstallation has already appended the sub-page. With only
+                                // the overview present, Count is 2 here, which matches the mKey it
+                                // set.
+                                guiTable.mPages[0].mItems.Add(new ConnectionItem(width, height, x, y, overviewImageName, textLocation, guiTable.mPages.Count, installation, text));
+                                guiTable.mInstallations.Add(installation);
+                            }
+                        }
+                        else
+                        {
+                            guiTable.mPages[0].mItems.Add(new ConnectionItem(width, height, x, y, overviewImageName, textLocation, text));
+                            // create an item voor the central
+                        }
+                    }
+
+                }
+
+                XmlNodeList alarmsNodes = node.SelectNodes("Alarms/Alarm");
+                foreach (XmlNode alarmNode in alarmsNodes)
+                {
+                    String stateOneText = ReadAttributeFromXmlNode(alarmNode, "StateONE", "");
+                    String stateZeroText = ReadAttributeFromXmlNode(alarmNode, "StateZERO", "");
+                    int alarmCode = int.Parse(ReadAttributeFromXmlNode(alarmNode, "Number", "1"));
+                    Alarm systemAlarm = new Alarm(stateOneText, stateZeroText, null,null);
+                    String extraInfo = ReadAttributeFromXmlNode(alarmNode, "Extra", "");
+
+                    guiTable.mSystemAlarms.Add(alarmCode, systemAlarm);
+
+                    // Extra text that is empty or only whitespace is not stored.
+                    if (!extraInfo.Trim().Equals(""))
+                    {
+                        guiTable.mExtraAlarmInfo.Add(alarmCode, extraInfo);
+                    }
+                }
+
+                // Extra info can come from both the Alarms and AlarmInfos sections, and both feed
+                // the same collection.
+                XmlNodeList alarmExtraInfoNodes = node.SelectNodes("AlarmInfos/Alarm");
+                foreach (XmlNode alarmNode in alarmExtraInfoNodes)
+                {
+                    int alarmCode = int.Parse(ReadAttributeFromXmlNode(alarmNode, "Number", "1"));
+                    String extraInfo = ReadAttributeFromXmlNode(alarmNode, "Extra", "");
+
+                    if (!extraInfo.Trim().Equals(""))
+                    {
+                        guiTable.mExtraAlarmInfo.Add(alarmCode, extraInfo);
+                    }
+                }
+
+                return guiTable;
+            }
+            catch (Exception e)
+            {
+                return null;
+            }
+        }
+
+        private Installation readSubInstallation(GuiTable page1, String name, String url)
+        {
+            try
+            {
+                // The sub-installation file is looked up by name in the pages folder, as
+                // "<name>.xml".
+                XMLReader reader = new XMLReader(mDirectory + name +".xml");
+                Uri uriResult;
+
+                // Only an absolute URL is accepted; anything else ends in a null result.
+                if (!Uri.TryCreate(url, UriKind.Absolute, out uriResult))
+                    throw new Exception("");
+
+                GuiTable page2 = reader.Read(url);
+
+                // Only the first page and the first installation of the sub-file are used.
+                page2.mPages[0].mName = name;
+                // This is set before the page is added, so the key equals the page count after the
+                // add.
+                page2.mPages[0].mKey = page1.mPages.Count+1;
+                page2.mPages[0].mSrc = page2.mPages[0].mSrc.Replace("Images\\CentrepPage\\Arrows.png", name);
+
+                foreach (Item item in page2.mPages[0].mItems)
+                {
+                    // Image paths are rewritten only for items that show an image.
+                    if (item.mShowImage)
+                    {
+                        item.mImageName = item.mImageName.Replace("Images\\Components", name);
+                    }
+                }
+
+                page2.mInstallations[0].mName = name;
+                page2.mInstallations[0].mControlTower = true;
+
+                page1.mPages.Add(page2.mPages[0]);
+
+                return page2.mInstallations[0];
+            }
+            catch (Exception ex)
+            {
+                return null;
+            }
+        }
+
+        protected string ReadAttributeFromXmlNode(XmlNode xmlNode, string propertyName, string defaultValue)
+        {
+            try
+            {
+                // A missing attribute gives a null, and the resulting exception is turned into the
+                // default. An attribute that is present but empty returns "".
+                return xmlNode.Attributes[propertyName].Value;
+            }
+            catch (Exception)
+            {
+                return defaultValue;
+            }
+        }
+
+        internal static string FindOverviewFile()
+        {
+            String name = "overview";
+            // The first file whose name without extension matches exactly (case-sensitive) wins.
+            // GetFiles order is not guaranteed.
+            string[] files = Directory.GetFiles(mDirectory);
+
+            foreach (String file in files)
+            {
+                FileInfo fileInfo = new FileInfo(file);
+                if (Path.GetFileNameWithoutExtension(fileInfo.Name).Equals(name))
+                {
+                    return fileInfo.FullName;
+                }
+
+            }
+            return name;
+        }
+    }
+}

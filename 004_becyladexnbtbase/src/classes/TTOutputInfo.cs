@@ -1,0 +1,16 @@
+using be.cyladex.nbtbase.interfaces;
+
+namespace be.cyladex.nbtbase.classes
+{
+    public class TTOutputInfo
+    {
+
+        /// <summary>
+        /// Returns a fresh instance; the class holds no state to copy.
+        /// </summary>
+        public TTOutputInfo Clone()
+        {
+            return new TTOutputInfo();
+        }
+    }
+}
