@@ -35,9 +35,9 @@ namespace SmartLogic
 
         public CTXmlReader()
         {
-            // FindOverviewFile returns a full path when a match exists; otherwise it returns the
-            // bare name "overview".
-            string xmlAsStr = File.ReadAllText(mDirectory + CTXmlReader.FindOverviewFile());
+            // FindOverviewFile returns a full path when a match exists, which Path.Combine keeps as
+            // it is; otherwise it returns the bare name "overview", joined to the folder.
+            string xmlAsStr = File.ReadAllText(Path.Combine(mDirectory, CTXmlReader.FindOverviewFile()));
             // The text is re-encoded as code page 1252 before parsing, so characters outside that
             // code page are lost or replaced.
             byte[] xmlAsBytes = Encoding.GetEncoding(1252).GetBytes(xmlAsStr);
