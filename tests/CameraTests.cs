@@ -1,0 +1,181 @@
+using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using be.cyladex.mjpg;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+public class CameraTests
+{
+    static byte[] Jpeg(int width, int height)
+    {
+        using (Bitmap bitmap = new Bitmap(width, height))
+        using (MemoryStream stream = new MemoryStream())
+        {
+            using (Graphics graphics = Graphics.FromImage(bitmap))
+                graphics.Clear(Color.Orange);
+            bitmap.Save(stream, ImageFormat.Jpeg);
+            return stream.ToArray();
+        }
+    }
+
+    static int FreePort()
+    {
+        TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+        probe.Start();
+        int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+        probe.Stop();
+        return port;
+    }
+
+    /// <summary>
+    /// Serves each request on 127.0.0.1 with the handler, on a thread of its own, until disposed.
+    /// </summary>
+    sealed class Server : IDisposable
+    {
+        readonly HttpListener mListener = new HttpListener();
+        public readonly string Url;
+        public int Requests;
+
+        public Server(AuthenticationSchemes schemes, Action<HttpListenerContext> handler)
+        {
+            Url = "http://127.0.0.1:" + FreePort() + "/cam/";
+            mListener.Prefixes.Add(Url);
+            mListener.AuthenticationSchemes = schemes;
+            mListener.Start();
+            new Thread(() =>
+            {
+                while (true)
+                {
+                    HttpListenerContext context;
+                    try { context = mListener.GetContext(); }
+                    catch (Exception) { return; }
+                    Interlocked.Increment(ref Requests);
+                    new Thread(() => { try { handler(context); context.Response.Close(); } catch (Exception) { } }) { IsBackground = true }.Start();
+                }
+            }) { IsBackground = true }.Start();
+        }
+
+        public void Dispose()
+        {
+            mListener.Close();
+        }
+    }
+
+    static bool PumpUntil(Func<bool> condition)
+    {
+        DateTime end = DateTime.Now.AddSeconds(20);
+        while (!condition() && DateTime.Now < end)
+        {
+            Application.DoEvents();
+            Thread.Sleep(20);
+        }
+        return condition();
+    }
+
+    static bool Shows(Camera camera, int width, int height)
+    {
+        PictureBox picture = camera.Controls.OfType<PictureBox>().Single();
+        return picture.Image != null && picture.Image.Width == width && camera.Width == width && camera.Height == height + 100;
+    }
+
+    [Fact]
+    public void Codec0PollsJpegImagesWithCredentialsAndStopsWhenClosed()
+    {
+        byte[] frame = Jpeg(320, 200);
+        using (Server server = new Server(AuthenticationSchemes.Basic, context =>
+        {
+            HttpListenerBasicIdentity user = (HttpListenerBasicIdentity)context.User.Identity;
+            if (user.Name != "viewer" || user.Password != "secret")
+            {
+                context.Response.StatusCode = 403;
+                return;
+            }
+            context.Response.ContentType = "image/jpeg";
+            context.Response.ContentLength64 = frame.Length;
+            context.Response.OutputStream.Write(frame, 0, frame.Length);
+        }))
+        {
+            Camera camera = new Camera();
+            camera.Show();
+            camera.setCamera(server.Url, "viewer", "secret", 0);
+            try
+            {
+                Assert.True(PumpUntil(() => Shows(camera, 320, 200)));
+                Assert.True(PumpUntil(() => server.Requests > 4));
+            }
+            finally
+            {
+                camera.Close();
+            }
+            int served = server.Requests;
+            Thread.Sleep(500);
+            Assert.Equal(served, server.Requests);
+        }
+    }
+
+    [Theory]
+    [InlineData("multipart/x-mixed-replace; boundary=\"frame\"")]
+    [InlineData("application/octet-stream")]
+    public void Codec1ReadsAnMjpegStream(string contentType)
+    {
+        byte[] frame = Jpeg(240, 160);
+        bool multipart = contentType.StartsWith("multipart");
+        using (Server server = new Server(AuthenticationSchemes.Anonymous, context =>
+        {
+            context.Response.ContentType = contentType;
+            context.Response.SendChunked = true;
+            Stream output = context.Response.OutputStream;
+            for (int i = 0; i < 200; i++)
+            {
+                if (multipart)
+                {
+                    byte[] head = Encoding.ASCII.GetBytes("--frame\r\nContent-Type: image/jpeg\r\nContent-Length: " + frame.Length + "\r\n\r\n");
+                    output.Write(head, 0, head.Length);
+                }
+                output.Write(frame, 0, frame.Length);
+                output.Flush();
+                Thread.Sleep(100);
+            }
+        }))
+        {
+            Camera camera = new Camera();
+            camera.Show();
+            camera.setCamera(server.Url, "", "", 1);
+            try
+            {
+                Assert.True(PumpUntil(() => Shows(camera, 240, 160)));
+            }
+            finally
+            {
+                camera.Close();
+            }
+        }
+    }
+
+    [Fact]
+    public void UnreachableUrlShowsTheError()
+    {
+        Camera camera = new Camera();
+        camera.Show();
+        camera.setCamera("http://127.0.0.1:" + FreePort() + "/", "", "", 0);
+        Label error = camera.Controls.OfType<Label>().Single();
+        try
+        {
+            Assert.True(PumpUntil(() => error.Text != "Loading..." && error.Text.Trim() != ""));
+            Assert.Null(camera.Controls.OfType<PictureBox>().Single().Image);
+        }
+        finally
+        {
+            camera.Close();
+        }
+    }
+}
