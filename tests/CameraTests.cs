@@ -84,6 +84,7 @@ public class CameraTests
     static bool Shows(Camera camera, int width, int height)
     {
         PictureBox picture = camera.Controls.OfType<PictureBox>().Single();
+       
         return picture.Image != null && picture.Image.Width == width && camera.Width == width && camera.Height == height + 100;
     }
 
@@ -91,12 +92,13 @@ public class CameraTests
     public void Codec0PollsJpegImagesWithCredentialsAndStopsWhenClosed()
     {
         byte[] frame = Jpeg(320, 200);
-        using (Server server = new Server(AuthenticationSchemes.Basic, context =>
+        using (Server server = new Server(AuthenticationSchemes.Anonymous, context =>
         {
-            HttpListenerBasicIdentity user = (HttpListenerBasicIdentity)context.User.Identity;
-            if (user.Name != "viewer" || user.Password != "secret")
+            // Asks for Basic credentials and takes only viewer:secret.
+            if (context.Request.Headers["Authorization"] != "Basic " + Convert.ToBase64String(Encoding.ASCII.GetBytes("viewer:secret")))
             {
-                context.Response.StatusCode = 403;
+                context.Response.StatusCode = 401;
+                context.Response.AddHeader("WWW-Authenticate", "Basic realm=\"camera\"");
                 return;
             }
             context.Response.ContentType = "image/jpeg";
@@ -116,8 +118,10 @@ public class CameraTests
             {
                 camera.Close();
             }
+            // A request sent just before the close may still be counted.
+            Thread.Sleep(300);
             int served = server.Requests;
-            Thread.Sleep(500);
+            Thread.Sleep(700);
             Assert.Equal(served, server.Requests);
         }
     }
