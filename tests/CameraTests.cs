@@ -45,11 +45,10 @@ public class CameraTests
         public readonly string Url;
         public int Requests;
 
-        public Server(AuthenticationSchemes schemes, Action<HttpListenerContext> handler)
+        public Server(Action<HttpListenerContext> handler)
         {
             Url = "http://127.0.0.1:" + FreePort() + "/cam/";
             mListener.Prefixes.Add(Url);
-            mListener.AuthenticationSchemes = schemes;
             mListener.Start();
             new Thread(() =>
             {
@@ -84,7 +83,6 @@ public class CameraTests
     static bool Shows(Camera camera, int width, int height)
     {
         PictureBox picture = camera.Controls.OfType<PictureBox>().Single();
-       
         return picture.Image != null && picture.Image.Width == width && camera.Width == width && camera.Height == height + 100;
     }
 
@@ -92,7 +90,7 @@ public class CameraTests
     public void Codec0PollsJpegImagesWithCredentialsAndStopsWhenClosed()
     {
         byte[] frame = Jpeg(320, 200);
-        using (Server server = new Server(AuthenticationSchemes.Anonymous, context =>
+        using (Server server = new Server(context =>
         {
             // Asks for Basic credentials and takes only viewer:secret.
             if (context.Request.Headers["Authorization"] != "Basic " + Convert.ToBase64String(Encoding.ASCII.GetBytes("viewer:secret")))
@@ -133,7 +131,7 @@ public class CameraTests
     {
         byte[] frame = Jpeg(240, 160);
         bool multipart = contentType.StartsWith("multipart");
-        using (Server server = new Server(AuthenticationSchemes.Anonymous, context =>
+        using (Server server = new Server(context =>
         {
             context.Response.ContentType = contentType;
             context.Response.SendChunked = true;
