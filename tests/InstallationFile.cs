@@ -7,16 +7,16 @@ using System.Text;
 /// </summary>
 static class InstallationFile
 {
-    static readonly string Item = " s2634=\"0\" s2644=\"0\" s2718=\"{3}\" s2736=\"true\" s2756=\"0\" s2776=\"40\" s2798=\"1\" s2810=\"2\" s2822=\"3\" s2836=\"4\""
-        + " s2852=\"Images\\Components\\{2}.png\" s2864=\"3\" s2876=\"false\" s2894=\"0\" s2908=\"0\" s2922=\"10\" s2944=\"10\" s2968=\"false\"";
-    static readonly string Gui = " s3092=\"{2}\" s3104=\"{3}\" s3114=\"false\" s3132=\"true\" s3152=\"32\" s3172=\"32\" s3194=\"0\" s3206=\"0\" s3218=\"0\" s3232=\"0\""
+    static readonly string Item = " s2634=\"0\" s2644=\"0\" s2718=\"{1}\" s2736=\"true\" s2756=\"0\" s2776=\"40\" s2798=\"1\" s2810=\"2\" s2822=\"3\" s2836=\"4\""
+        + " s2852=\"Images\\Components\\{0}.png\" s2864=\"3\" s2876=\"false\" s2894=\"0\" s2908=\"0\" s2922=\"10\" s2944=\"10\" s2968=\"false\"";
+    static readonly string Gui = " s3092=\"9\" s3104=\"{0}\" s3114=\"false\" s3132=\"true\" s3152=\"32\" s3172=\"32\" s3194=\"0\" s3206=\"0\" s3218=\"0\" s3232=\"0\""
         + " s3248=\"cam.png\" s3260=\"3\" s3272=\"false\" s3290=\"0\" s3304=\"0\" s3318=\"0\" s3340=\"0\" s3364=\"false\"";
     static readonly string Ranges = " s3696=\"1\" s3708=\"2\" s3720=\"3\" s3732=\"4\" s3744=\"5\" s3756=\"6\" s3768=\"7\" s3780=\"8\"";
 
     static string PageItem(int central, int function, int number, int icon, string name, bool showImage)
     {
         return "<s2592 s2604=\"" + central + "\" s2614=\"" + function + "\" s2624=\"1\" s2688=\"" + number + "\" s2696=\"" + icon + "\" s2708=\"" + name + "\""
-            + string.Format(Item, central, function, name, showImage ? "true" : "false") + " />";
+            + string.Format(Item, name, showImage ? "true" : "false") + " />";
     }
 
     public static string Xml(string name, bool useLocation, string cameraUrl)
@@ -30,9 +30,9 @@ static class InstallationFile
             + "<s2508 s2520=\"Living\" s2532=\"Images\\CentrepPage\\Arrows.png\" s2542=\"10\" s2552=\"20\" s2566=\"30\" s2578=\"1\">"
             + PageItem(1, 2, 5, 7, "Lamp A", true) + PageItem(1, 2, 5, 7, "Lamp B", false) + PageItem(1, 217, 6, 8, "Strip", true)
             + PageItem(2, 0, 1, 8, "Nothing", true)
-            + "<s3036 s3046=\"113\" s3062=\"4\"" + string.Format(Gui, 0, 0, 9, "Front camera") + " />"
-            + "<s3036 s3046=\"113\" s3062=\"5\" s3076=\"http://127.0.0.1:9/snap.jpg\"" + string.Format(Gui, 0, 0, 9, "Garden camera") + " />"
-            + "<s3036 s3046=\"218\" s3062=\"0\"" + string.Format(Gui, 0, 0, 9, "Door page") + " />"
+            + "<s3036 s3046=\"113\" s3062=\"4\"" + string.Format(Gui, "Front camera") + " />"
+            + "<s3036 s3046=\"113\" s3062=\"5\" s3076=\"http://127.0.0.1:9/snap.jpg\"" + string.Format(Gui, "Garden camera") + " />"
+            + "<s3036 s3046=\"218\" s3062=\"0\"" + string.Format(Gui, "Door page") + " />"
             + "<s3432 s3444=\"2\" s3458=\"7\" s3470=\"Next\" s3480=\"true\" s3498=\"true\" s3518=\"32\" s3538=\"32\" s3560=\"0\" s3572=\"0\" s3584=\"0\" s3598=\"0\""
             + " s3614=\"next.png\" s3626=\"3\" />"
             + "</s2508>"
