@@ -163,12 +163,18 @@ public class CameraTests
         }
     }
 
-    [Fact]
-    public void UnreachableUrlShowsTheError()
+    [Theory]
+    [InlineData(0)]
+    [InlineData(1)]
+    public void UnreachableUrlShowsTheError(int codec)
     {
+        // The test host keeps running past a worker's unhandled exception, so it is caught here.
+        object escaped = null;
+        UnhandledExceptionEventHandler record = (sender, e) => escaped = e.ExceptionObject;
+        AppDomain.CurrentDomain.UnhandledException += record;
         Camera camera = new Camera();
         camera.Show();
-        camera.setCamera("http://127.0.0.1:" + FreePort() + "/", "", "", 0);
+        camera.setCamera("http://127.0.0.1:" + FreePort() + "/", "", "", codec);
         Label error = camera.Controls.OfType<Label>().Single();
         try
         {
@@ -177,7 +183,11 @@ public class CameraTests
         }
         finally
         {
+            // The worker now pauses before its retry; closing interrupts that pause, which must
+            // end the worker quietly.
             camera.Close();
+            AppDomain.CurrentDomain.UnhandledException -= record;
         }
+        Assert.Null(escaped);
     }
 }

@@ -248,6 +248,7 @@ namespace be.cyladex.mjpg
                 Uri sriURI = new Uri(mUrl);
                 while (this.mRunning)
                 {
+                    HttpWebResponse resp = null;
                     try
                     {
                         int bytesReceived = 0;
@@ -264,7 +265,7 @@ namespace be.cyladex.mjpg
                         req.ConnectionGroupName = this.GetHashCode().ToString();
 
                         // Get the response
-                        HttpWebResponse resp = (HttpWebResponse)req.GetResponse();
+                        resp = (HttpWebResponse)req.GetResponse();
 
                         // Get the response stream
                         Stream respStm = resp.GetResponseStream();
@@ -343,6 +344,13 @@ namespace be.cyladex.mjpg
                     {
                         System.Console.WriteLine("error camera");
                     }
+                    finally
+                    {
+                        // A read that throws skips the closes above; closing the response here
+                        // releases its stream and connection on that path too.
+                        if (resp != null)
+                            resp.Close();
+                    }
                 }
             }
             catch (ThreadAbortException)
@@ -352,7 +360,9 @@ namespace be.cyladex.mjpg
         }
         private void MJPEGWorkerThread()
         {
-            // Also ends the retry chain started in the WebException handler once Stop has run.
+            // The WebException handler comes back here to retry; this also ends the retries once
+            // Stop has run.
+        retry:
             if (!this.mRunning)
                 return;
 
@@ -433,7 +443,7 @@ namespace be.cyladex.mjpg
                         // Example: boundary="--myboundary" becomes --myboundary.
                         boundary = boundary.Trim(new Char[] { ' ', '"' });
                         boundaryBytes = encoding.GetBytes(boundary);
-                        boundaryLength = 0;
+                        boundaryLength = boundaryBytes.Length;
                         boundaryIsNewLineDelimited = false;
                     }
                 }
@@ -451,11 +461,12 @@ namespace be.cyladex.mjpg
                 {
 
                     // Keeps room for a full 1024-byte read. Example: with 524288 bytes, once more
-                    // than 523264 are filled, everything buffered is dropped and filling restarts
-                    // at 0.
+                    // than 523264 are filled, everything buffered is dropped, a frame in progress
+                    // with it, and filling restarts at 0 with a search for the next frame start.
                     if (bufferFillPosition > buffer.Length - 1024)
                     {
                         bufferPosition = bufferFillPosition = searchPosition = 0;
+                        state = 1;
                     }
                     // Fill the buffer
                     int bytes = resStream.Read(buffer, bufferFillPosition, 1024);
@@ -579,7 +590,8 @@ namespace be.cyladex.mjpg
             }
             catch (ApplicationException)
             {
-                Thread.Sleep(250);
+                // Stop interrupts these pauses; the worker then just ends.
+                try { Thread.Sleep(250); } catch (ThreadInterruptedException) { }
                 Console.WriteLine("camera exception");
                 /* this is a timeout */
             }
@@ -592,14 +604,15 @@ namespace be.cyladex.mjpg
                 {
                     this.setText(error);
                 });
-                Thread.Sleep(2500);
-                // Retries after 2.5 s by calling the worker again on the same thread. The guard at
-                // the top ends this once Stop has run.
-                MJPEGWorkerThread();
+                try { Thread.Sleep(2500); } catch (ThreadInterruptedException) { }
+                // Retries after 2.5 s on the same thread, once the finally below has released this
+                // attempt's request, stream and response. The guard at the top ends this once Stop
+                // has run.
+                goto retry;
             }
             catch (Exception)
             {
-                Thread.Sleep(250);
+                try { Thread.Sleep(250); } catch (ThreadInterruptedException) { }
                 System.Console.WriteLine("camera exception");
                 /* who cares */
             }
@@ -661,7 +674,11 @@ namespace be.cyladex.mjpg
                 // Window follows the frame size. Example: a 640x480 frame gives a 640x580 window.
                 this.Width = image.Width;
                 this.Height = image.Height + 100;
+                // The frame it replaces is disposed, so its bitmap memory is freed at once.
+                System.Drawing.Image previous = this.mImage.Image;
                 this.mImage.Image = image;
+                if (previous != null)
+                    previous.Dispose();
                 this.mError.Text = "";
             }
             catch (Exception)
