@@ -29,7 +29,7 @@ static class InstallationFile
             + "<s2440 s2460=\"127.0.0.1\" s2482=\"4001\" s2498=\"1\" /><s2440 s2460=\"127.0.0.2\" s2482=\"4002\" s2498=\"2\" />"
             + "<s2508 s2520=\"Living\" s2532=\"Images\\CentrepPage\\Arrows.png\" s2542=\"10\" s2552=\"20\" s2566=\"30\" s2578=\"1\">"
             + PageItem(1, 2, 5, 7, "Lamp A", true) + PageItem(1, 2, 5, 7, "Lamp B", false) + PageItem(1, 217, 6, 8, "Strip", true)
-            + PageItem(2, 0, 1, 8, "Nothing", true)
+            + PageItem(2, 0, 1, 8, "Nothing", true) + PageItem(1, 6, 40000, 8, "Gate", false)
             + "<s3036 s3046=\"113\" s3062=\"4\"" + string.Format(Gui, "Front camera") + " />"
             + "<s3036 s3046=\"113\" s3062=\"5\" s3076=\"http://127.0.0.1:9/snap.jpg\"" + string.Format(Gui, "Garden camera") + " />"
             + "<s3036 s3046=\"218\" s3062=\"0\"" + string.Format(Gui, "Door page") + " />"

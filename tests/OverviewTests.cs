@@ -12,10 +12,11 @@ public class OverviewTests
         string pages = Path.Combine(System.Environment.CurrentDirectory, "Pages");
         Directory.CreateDirectory(pages);
         File.WriteAllText(Path.Combine(pages, "overview.xml"),
-            "<Overview Width=\"1024\" Height=\"600\" OverviewName=\"All sites\" FullScreen=\"true\">"
+            "<?xml version=\"1.0\" encoding=\"utf-8\"?>"
+            + "<Overview Width=\"1024\" Height=\"600\" OverviewName=\"All sites\" FullScreen=\"true\">"
             + "<Centrales>"
-            + "<Central Name=\"Shed\" Text=\"Shed\" Url=\"shed.png\" XPosition=\"10\" AddedToOverviewPage=\"true\" />"
-            + "<Central Name=\"House\" Text=\"House\" TextEnabled=\"false\" Url=\"http://127.0.0.1:8013/\" InstallationInfo=\"Main house\" AddedToOverviewPage=\"true\" />"
+            + "<Central Name=\"Shed\" Text=\"Shed\" OverviewImage=\"shed.png\" XPosition=\"10\" AddedToOverviewPage=\"true\" />"
+            + "<Central Name=\"House\" Text=\"House\" TextEnabled=\"false\" Url=\"http://127.0.0.1:8013/\" OverviewImage=\"house.png\" InstallationInfo=\"Main house\" AddedToOverviewPage=\"true\" />"
             + "<Central Name=\"Gone\" TextEnabled=\"false\" Url=\"http://127.0.0.1:8023/\" AddedToOverviewPage=\"true\" />"
             + "<Central Name=\"Hidden\" Text=\"Hidden\" />"
             + "</Centrales>"
@@ -47,6 +48,7 @@ public class OverviewTests
         Assert.Null(items[0].mInstallation);
         Assert.Equal("shed.png", items[0].mImageName);
         Assert.Same(house, items[1].mInstallation);
+        Assert.Equal("house.png", items[1].mImageName);
         Assert.Equal(2, items[1].mLinkedPage);
 
         Assert.Equal(new[] { 3, 4 }, table.mSystemAlarms.Keys);

@@ -28,6 +28,7 @@ public class SensorTests
         Assert.Equal("9lx", Of(3).GetDisplayVal(40));
         Assert.Equal("999lx", Of(5).GetDisplayVal(120));
         Assert.Equal("0lx", Of(4).GetDisplayVal(241));
+        Assert.Equal("10.6klx", Of(3).GetDisplayVal(161));
 
         Sensor analog = new Sensor("a", 7, None, None, None, None, 0, 10, "V", 2, 0);
         Assert.Equal("5.00V", analog.GetDisplayVal(512));
@@ -39,6 +40,7 @@ public class SensorTests
         pulse.mShowRealTime = true;
         // 250 pulses at 100 a kWh over an hour: 2.5 kWh an hour, shown in W.
         Assert.Equal("2500.0", pulse.GetDisplayVal(250));
+        Assert.Equal("Overload", new Sensor("p", 8, None, None, None, None, 1, "", "", 2, false, 1, 3).GetDisplayVal(25000));
     }
 
     [Fact]

@@ -35,7 +35,7 @@ public class XmlReaderTests
         Assert.Equal("Living", page.mName);
         Assert.Equal(1, page.mKey);
         Assert.True(page.mIsVideoDoorPhonePage);
-        Assert.Equal(new[] { "Lamp A", "Lamp B", "Strip", "Front camera", "Garden camera", "Door page", "Next" }, page.mItems.Select(i => i.mName));
+        Assert.Equal(new[] { "Lamp A", "Lamp B", "Strip", "Gate", "Front camera", "Garden camera", "Door page", "Next" }, page.mItems.Select(i => i.mName));
         Item lamp = page.mItems[0];
         Assert.Equal("1-2-5", new TTAdres(lamp.mCentrale, lamp.mFnc, lamp.mLd).ToString());
         Assert.Equal(7, lamp.mIcon);
@@ -43,12 +43,14 @@ public class XmlReaderTests
         Assert.False(page.mItems[1].mShowImage);
         Assert.Equal("Images\\Components\\Lamp A.png", lamp.mImageName);
         Assert.Same(installation, lamp.mInstallation);
+        // A number above 32767 keeps its 16 bits.
+        Assert.Equal(40000, (ushort)page.mItems[3].mLd);
 
-        Item camera = page.mItems[3];
+        Item camera = page.mItems[4];
         Assert.Equal(new object[] { (byte)216, (byte)113, "http://127.0.0.1:8080/video", "viewer", "secret", 1 },
             new object[] { camera.mFnc, camera.mAct, camera.mUrl, camera.mUsername, camera.mPasswoord, camera.mVideoCodec });
-        Assert.Equal("http://127.0.0.1:9/snap.jpg", page.mItems[4].mUrl);
-        Assert.Equal(new object[] { (byte)101, 2 }, new object[] { page.mItems[6].mAct, page.mItems[6].mLinkedPage });
+        Assert.Equal("http://127.0.0.1:9/snap.jpg", page.mItems[5].mUrl);
+        Assert.Equal(new object[] { (byte)101, 2 }, new object[] { page.mItems[7].mAct, page.mItems[7].mLinkedPage });
 
         Assert.Equal("Hall", installation.mSensors[new TTAdres(1, 20, 3)].mName);
         Assert.Equal("100.0V", installation.mSensors[new TTAdres(1, 20, 4)].GetDisplayVal(1023));

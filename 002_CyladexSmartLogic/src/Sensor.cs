@@ -275,7 +275,10 @@ namespace Cyladex.SmartLogic
             String t = "lx";
             String s = "" + c;
             if (c >= 10000)
+            {
                 t = "klx";
+                c = c / 1000;
+            }
             try
             {
                 if (c > 20)
@@ -328,9 +331,10 @@ namespace Cyladex.SmartLogic
                 s += this.mUnit;
             if (s.Length > 6)
             {
-                if (this.mShowRealTime)
+                // An empty unit leaves nothing to remove.
+                if (this.mShowRealTime && mRTUnit != "")
                     s = s.Replace(mRTUnit, "");
-                else
+                else if (!this.mShowRealTime && this.mUnit != "")
                     s = s.Replace(this.mUnit, "");
                 if (s.Length > 6)
                     s = "Overload";

@@ -213,7 +213,7 @@ namespace Cyladex.SmartLogic {
                         catch (System.Exception) {
                         }
                         string url = GetAttribute(itemAttributes, BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(2672), "");
-                        int rawNumber = short.Parse(itemAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(2688)).Value);
+                        int rawNumber = int.Parse(itemAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(2688)).Value);
                         short number = (short)rawNumber;
                         if (((function == 6) && (rawNumber > 65536))) {
                             number = (short)(number & 65535);

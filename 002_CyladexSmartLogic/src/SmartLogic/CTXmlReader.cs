@@ -38,11 +38,10 @@ namespace SmartLogic
             // FindOverviewFile returns a full path when a match exists, which Path.Combine keeps as
             // it is; otherwise it returns the bare name "overview", joined to the folder.
             string xmlAsStr = File.ReadAllText(Path.Combine(mDirectory, CTXmlReader.FindOverviewFile()));
-            // The text is re-encoded as code page 1252 before parsing, so characters outside that
-            // code page are lost or replaced.
-            byte[] xmlAsBytes = Encoding.GetEncoding(1252).GetBytes(xmlAsStr);
+            // The text is parsed as it was read, so an encoding named in the XML declaration
+            // changes nothing.
             mDoc = new XmlDocument();
-            mDoc.Load(new MemoryStream(xmlAsBytes));
+            mDoc.LoadXml(xmlAsStr);
         }
 
         public GuiTable Read()
@@ -50,8 +49,8 @@ namespace SmartLogic
             try
             {
                 GuiTable guiTable = new GuiTable(false);
-                // The first child node of the document is treated as the root element.
-                XmlNode node = mDoc.FirstChild;
+                // The root element, after any XML declaration.
+                XmlNode node = mDoc.DocumentElement;
 
                 // Absent attributes fall back to the defaults given, but a present, non-numeric
                 // value makes int.Parse throw.
@@ -80,7 +79,7 @@ namespace SmartLogic
                     int height = int.Parse(ReadAttributeFromXmlNode(connection, "Height", "128"));
                     int textLocation = int.Parse(ReadAttributeFromXmlNode(connection, "TextLocation", "3"));
 
-                    string overviewImageName = ReadAttributeFromXmlNode(connection, "Url", "");
+                    string overviewImageName = ReadAttributeFromXmlNode(connection, "OverviewImage", "");
                     String text = ReadAttributeFromXmlNode(connection, "Text", "");
 
                     string installationInfo = ReadAttributeFromXmlNode(connection, "InstallationInfo", null);
