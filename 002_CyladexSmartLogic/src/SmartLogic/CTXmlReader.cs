@@ -2,7 +2,6 @@ using Cyladex.SmartLogic;
 using System;
 using System.IO;
 using System.Xml;
-using System.Text;
 using System.Drawing;
 using System.Net.NetworkInformation;
 using be.cyladex.nbtbase.classes;
