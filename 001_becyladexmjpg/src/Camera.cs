@@ -1,11 +1,9 @@
 using System;
-using System.Drawing;
 using System.Net;
 using System.IO;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
-using System.Timers;
 namespace be.cyladex.mjpg
 {
 	/// <summary>
@@ -245,14 +243,13 @@ namespace be.cyladex.mjpg
             {
                 // Parsing the URL once before the loop means a malformed URL ends the thread
                 // through the outer catch instead of failing on every pass.
-                Uri sriURI = new Uri(mUrl);
+                new Uri(mUrl);
                 while (this.mRunning)
                 {
                     HttpWebResponse resp = null;
                     try
                     {
                         int bytesReceived = 0;
-                        int totalBytesReceived = 0;
 
                         // Create the request
                         HttpWebRequest req = (HttpWebRequest)WebRequest.Create(new Uri(mUrl));
@@ -277,14 +274,11 @@ namespace be.cyladex.mjpg
                             MemoryStream contentStream = new MemoryStream();
                             byte[] chunk = new byte[1000];
                             long remaining = resp.ContentLength;
-                            int j = 0;
                             /* Read first chunk */
                             while (remaining > 0 && (bytesReceived = respStm.Read(chunk, 0, (int)Math.Min(chunk.Length, remaining))) != 0 && this.mRunning)
                             {
                                 contentStream.Write(chunk, 0, bytesReceived);
-                                totalBytesReceived += bytesReceived;
                                 remaining -= bytesReceived;
-                                j++;
                             }
                             // ToArray copies the bytes, so the UI thread gets its own array.
                             byte[] buffer = contentStream.ToArray();
@@ -331,7 +325,7 @@ namespace be.cyladex.mjpg
                     {
                         string error = "";
                         if (w.Message != null)
-                            error += w.Message.ToString() + " ";
+                            error += w.Message + " ";
                         this.InvokeSafe(delegate()
                         {
                             this.setText(error);
@@ -599,7 +593,7 @@ namespace be.cyladex.mjpg
             {
                 string error = "";
                 if (w.Message != null)
-                    error += w.Message.ToString() + " ";
+                    error += w.Message + " ";
                 this.InvokeSafe(delegate()
                 {
                     this.setText(error);

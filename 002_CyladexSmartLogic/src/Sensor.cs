@@ -28,7 +28,7 @@ namespace Cyladex.SmartLogic
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return (float)(this.mMinValue);
+                return this.mMinValue;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
@@ -44,7 +44,7 @@ namespace Cyladex.SmartLogic
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return (float)(this.mMaxValue);
+                return this.mMaxValue;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
@@ -61,7 +61,7 @@ namespace Cyladex.SmartLogic
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return (int)(this.mSignal);
+                return this.mSignal;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
@@ -290,7 +290,7 @@ namespace Cyladex.SmartLogic
                 else
                     s = "" + Math.Round(c, 2);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
             }
 
@@ -470,9 +470,9 @@ namespace Cyladex.SmartLogic
         {
             double bVal = 0;
             if (this.mShowRealTime)
-                bVal = (value * ((double)this.RTUnitsPerTotalUnit * (double)GetSecondsFromUnit(this.TimeBase))) / (3600d * this.PulseCountPerTotalUnit);
+                bVal = (value * ((double)this.RTUnitsPerTotalUnit * GetSecondsFromUnit(this.TimeBase))) / (3600d * this.PulseCountPerTotalUnit);
             else
-                bVal = (double)value / (double)this.PulseCountPerTotalUnit;
+                bVal = (double)value / this.PulseCountPerTotalUnit;
             return bVal;
         }
     }

@@ -42,7 +42,7 @@ namespace Cyladex.SmartLogic
                     {
                         System.Threading.Monitor.Wait(this.mLock);
                     }
-                    catch (System.Threading.ThreadInterruptedException e)
+                    catch (System.Threading.ThreadInterruptedException)
                     {
                         //ignored
                     }

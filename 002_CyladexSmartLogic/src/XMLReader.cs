@@ -47,7 +47,6 @@ namespace Cyladex.SmartLogic {
             long sum = 0;
             byte[] data = new byte[list.Count - 4];
             int index = 0;
-            index = 0;
             for (; index < (list.Count - 4); index++) {
                 data[index] = (byte)(list[index] ^ 255);
                 if (((index % 7) == 0)) {
@@ -278,8 +277,8 @@ namespace Cyladex.SmartLogic {
                             table.mPages[pageIndex].mIsVideoDoorPhonePage = true;
                         }
                         else if ((function == 113)) {
-                            if (table.mInstallations[0].mVideoDoorPhones.ContainsKey((int)number)) {
-                                TTVideoDoorPhone phone = table.mInstallations[0].mVideoDoorPhones[(int)number];
+                            if (table.mInstallations[0].mVideoDoorPhones.ContainsKey(number)) {
+                                TTVideoDoorPhone phone = table.mInstallations[0].mVideoDoorPhones[number];
                                 username = phone.mUsername;
                                 password = phone.mPasswoord;
                                 videoCodec = phone.mVideocodec;
@@ -435,9 +434,9 @@ namespace Cyladex.SmartLogic {
                 short number = short.Parse(alarmAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(4152)).Value);
                 string alarmName = alarmAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(4160)).Value;
                 string alarmText = alarmAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(4174)).Value;
-                Alarm alarm = new Alarm(alarmName, alarmText, table.mInstallations[0], new be.cyladex.nbtbase.classes.TTAdres(central, (byte)54, number));
+                Alarm alarm = new Alarm(alarmName, alarmText, table.mInstallations[0], new be.cyladex.nbtbase.classes.TTAdres(central, 54, number));
                 alarm.mBeeps = beeps;
-                table.mInstallations[0].mAlarms.Add(new be.cyladex.nbtbase.classes.TTAdres((byte)0, (byte)54, number), alarm);
+                table.mInstallations[0].mAlarms.Add(new be.cyladex.nbtbase.classes.TTAdres(0, 54, number), alarm);
             }
         }
 

@@ -3,7 +3,6 @@ using System;
 using System.IO;
 using System.Xml;
 using System.Drawing;
-using System.Net.NetworkInformation;
 using be.cyladex.nbtbase.classes;
 namespace SmartLogic
 {
@@ -149,7 +148,7 @@ namespace SmartLogic
 
                 return guiTable;
             }
-            catch (Exception e)
+            catch (Exception)
             {
                 return null;
             }
@@ -193,7 +192,7 @@ namespace SmartLogic
 
                 return page2.mInstallations[0];
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 return null;
             }

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Resources;
-using System.Reflection;
 
 namespace be.cyladex.nbtbase.classes
 {
@@ -21,10 +20,6 @@ namespace be.cyladex.nbtbase.classes
 
         public ShortNames()
         {
-            Assembly ass1 = Assembly.GetExecutingAssembly();
-            Assembly ass2 = Assembly.GetCallingAssembly();
-            Assembly ass3 = Assembly.GetEntryAssembly();
-            Assembly ass4 = typeof(be.cyladex.resources.Resources.ProsoftNames).Assembly;
             Rsm = new ResourceManager("be.cyladex.resources.Resources.ProsoftNames", typeof(be.cyladex.resources.Resources.ProsoftNames).Assembly);
 
             // Dictionary.Add throws on a duplicate key, so each menu code may appear only once.

@@ -191,8 +191,8 @@ namespace be.cyladex.nbtbase.classes
 
         public byte GetScreenFunction()
         {
-            if (this.mFnc == (byte)0x06) //motor
-                return (byte)0x67; //Motorized blinds
+            if (this.mFnc == 0x06) //motor
+                return 0x67; //Motorized blinds
             else
                 return this.mFnc;
         }

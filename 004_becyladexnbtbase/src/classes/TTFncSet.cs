@@ -6,15 +6,15 @@ namespace be.cyladex.nbtbase.classes
     /// </summary>
     public class TTFncSet
     {
-        private byte mFunction =  (byte)0;
+        private byte mFunction =  0;
         /// <summary>
         /// Control unit defaults to 1, not 0, for instances built with the parameterless
         /// constructor.
         /// </summary>
-        public byte mCen = (byte)1;
-        public byte mAct =  (byte)0;
-        public byte mLvl = (byte)0;
-        public byte mOpt = (byte)0;
+        public byte mCen = 1;
+        public byte mAct =  0;
+        public byte mLvl = 0;
+        public byte mOpt = 0;
         /// <summary>
         /// -1 marks an unassigned output number.
         /// </summary>
@@ -63,18 +63,18 @@ namespace be.cyladex.nbtbase.classes
                 switch (mFunction)
                 {
                     case 2:
-                        this.mOpt = (byte)49;
-                        this.mAct = (byte)2;
+                        this.mOpt = 49;
+                        this.mAct = 2;
                         break;
                     case 217:
                         if (this.mFnc == 217)
-                            this.mOpt = (byte)49;
-                        this.mAct = (byte)2;
+                            this.mOpt = 49;
+                        this.mAct = 2;
                         // Replaces any existing data with a new three-byte array.
                         this.mData = new byte[3];
-                        this.mData[0] = (byte)7;
-                        this.mData[1] = (byte)7;
-                        this.mData[2] = (byte)7;
+                        this.mData[0] = 7;
+                        this.mData[1] = 7;
+                        this.mData[2] = 7;
                         break;
                 }
             }
@@ -128,7 +128,7 @@ namespace be.cyladex.nbtbase.classes
                     else
                         return 0xD8;
                 case 0x77:
-                    return (byte)0x81;
+                    return 0x81;
                 default:
                     return this.mFnc;
             }            
@@ -144,7 +144,7 @@ namespace be.cyladex.nbtbase.classes
             if (mData == null || mData.Length < 2)
                 return new TTFncSet();
             else
-                return new TTFncSet(mOpt, (short)((mData[0] << 8) | mData[1]), mLvl, (byte)0x00, (byte)0x00, (byte)0x00);
+                return new TTFncSet(mOpt, (short)((mData[0] << 8) | mData[1]), mLvl, 0x00, 0x00, 0x00);
         }
 
     }

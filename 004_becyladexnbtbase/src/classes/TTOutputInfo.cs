@@ -1,5 +1,3 @@
-using be.cyladex.nbtbase.interfaces;
-
 namespace be.cyladex.nbtbase.classes
 {
     public class TTOutputInfo

@@ -1,8 +1,6 @@
 using System;
-using System.Text;
 using System.Windows.Forms;
 using System.Resources;
-using System.Reflection;
 
 namespace be.cyladex.nbtbase.usercontrols
 {
