@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Runtime.CompilerServices;
+using be.cyladex.nbtbase.constants;
 
 namespace Cyladex.SmartLogic
 {
@@ -18,7 +19,7 @@ namespace Cyladex.SmartLogic
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public ConnectionItem(int width, int height, int x, int y, String imageName, int textLocation, int pageKey, Installation installation, String text)
-            : base(1, 216, 0, 0, 0, 101, null, 0, text, true, true, width, height, x, y, 0, 0, imageName, textLocation,
+            : base(1, (byte)Functions.GUI, 0, 0, 0, (byte)Actions.GUI_GOTO, null, 0, text, true, true, width, height, x, y, 0, 0, imageName, textLocation,
                   false, Rectangle.Empty, false, false, "", pageKey, false, installation)
         {
         }

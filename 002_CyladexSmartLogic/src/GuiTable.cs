@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using be.cyladex.nbtbase.classes;
+using be.cyladex.nbtbase.constants;
 using System.Runtime.CompilerServices;
 
 namespace Cyladex.SmartLogic
@@ -88,18 +89,18 @@ namespace Cyladex.SmartLogic
                     }
                     // Each function-2 address gets one Dimmer, named after the first item seen for
                     // it; later items with that address reuse it.
-                    if (fnc == 2 && !installation.mDimmers.ContainsKey(new TTAdres(centrale, 2, item.mLd)))
+                    if (fnc == (byte)Functions.DIM && !installation.mDimmers.ContainsKey(new TTAdres(centrale, (byte)Functions.DIM, item.mLd)))
                     {
                         installation.mDimmers.Add(
-                            new TTAdres(centrale, 2, item.mLd),
+                            new TTAdres(centrale, (byte)Functions.DIM, item.mLd),
                             new Dimmer(item.mName)
                             );
                     }
                     // Function-217 addresses get one RGBFunctie each, following the same rule.
-                    if (fnc == 217 && !installation.mRGBRefs.ContainsKey(new TTAdres(centrale, 217, item.mLd)))
+                    if (fnc == (byte)Functions.RGB && !installation.mRGBRefs.ContainsKey(new TTAdres(centrale, (byte)Functions.RGB, item.mLd)))
                     {
                         installation.mRGBRefs.Add(
-                            new TTAdres(centrale, 217, item.mLd),
+                            new TTAdres(centrale, (byte)Functions.RGB, item.mLd),
                             new RGBFunctie(item.mName)
                             );
                     }

@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.CompilerServices;
+using be.cyladex.nbtbase.constants;
 
 namespace Cyladex.SmartLogic
 {
@@ -162,7 +163,7 @@ namespace Cyladex.SmartLogic
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool IsTempSensor()
         {
-            if (this.mType == 1 || this.mType == 6 || this.mType == 101)
+            if (this.mType == (int)Sensors.TEMP || this.mType == (int)Sensors.AIRZ || this.mType == (int)Sensors.IPSensor)
                 return true;
             return false;
         }
@@ -177,21 +178,21 @@ namespace Cyladex.SmartLogic
             String mDisp = "";
             switch (this.mType)
             {
-                case 1:
-                case 6:
-                case 101:
+                case (int)Sensors.TEMP:
+                case (int)Sensors.AIRZ:
+                case (int)Sensors.IPSensor:
                     mDisp = value.ToString("0.0") + "\u00B0";
                     break;
-                case 2:
+                case (int)Sensors.VOCHT:
                     // Humidity is truncated, so 55.9 shows as "55%".
                     mDisp = (int)value + "%";
                     break;
-                case 7:
-                case 102:
+                case (int)Sensors.ANALOG:
+                case (int)Sensors.WIND:
                     mDisp = this.Round(value);
                     break;
-                case 8:
-                case 9:
+                case (int)Sensors.PULSE:
+                case (int)Sensors.POWER:
                     mDisp = this.PulsCountFormatString(value);
                     break;
                 default:
@@ -208,26 +209,26 @@ namespace Cyladex.SmartLogic
             double dVal;
             // Raw values from 32512 up are status codes, not readings. Unlisted codes show
             // "INVALID!", and 32767 and 32764 both show "Com. error".
-            if (value >= 32512)
+            if (value >= (int)Sensors.MAX_SENS)
             {
                 switch (value)
                 {
-                    case 32767:
+                    case (int)Sensors.ERROR_SENS_NODATA:
                         mDisp = "Com. error";
                         break;
-                    case 32762:
+                    case (int)Sensors.ERROR_SENS_NOLOOP:
                         mDisp = "Com. busy";
                         break;
-                    case 32763:
+                    case (int)Sensors.ERROR_SENS_NOMESS:
                         mDisp = "No Com.";
                         break;
-                    case 32766:
+                    case (int)Sensors.ERROR_SENS_NOSENS:
                         mDisp = "SHORT-CIRCUIT";
                         break;
-                    case 32764:
+                    case (int)Sensors.ERROR_SENS_NOPOWER:
                         mDisp = "Com. error";
                         break;
-                    case 32752:
+                    case (int)Sensors.ERROR_SENS_VERSION:
                         mDisp = "Sensor error";
                         break;
                     default:
@@ -239,24 +240,24 @@ namespace Cyladex.SmartLogic
             {
                 switch (this.mType)
                 {
-                    case 1:
-                    case 6:
-                    case 101:
+                    case (int)Sensors.TEMP:
+                    case (int)Sensors.AIRZ:
+                    case (int)Sensors.IPSensor:
                         // For example, raw 2981 gives 2981 / 10 - 273 = 25.1, shown as "25.1°".
                         mDisp = ConvertSensValToTemp(value).ToString("0.0") + "\u00B0";
                         break;
-                    case 2:
+                    case (int)Sensors.VOCHT:
                         mDisp = ConvertSensValToHum(value) + "%";
                         break;
-                    case 7:
-                    case 102:
+                    case (int)Sensors.ANALOG:
+                    case (int)Sensors.WIND:
                         // Rounded to mDecimals here, then Round pads or truncates it and adds the
                         // unit.
                         dVal = Math.Round(this.ConvertSensValToAnalog(value), this.mDecimals);
                         mDisp = this.Round(dVal);
                         break;
-                    case 8:
-                    case 9:
+                    case (int)Sensors.PULSE:
+                    case (int)Sensors.POWER:
                         dVal = Math.Round(this.ConvertSensValToPulse(value), this.mDecimals);
                         mDisp = this.PulsCountFormatString(dVal);
                         break;
@@ -347,14 +348,14 @@ namespace Cyladex.SmartLogic
         {
             switch (c)
             {
-                case 1://second
+                case (int)Sensors.TIMEBASE_SEC://second
                     return 1;
-                case 2://minute
+                case (int)Sensors.TIMEBASE_MIN://minute
                     return 60;
-                case 3://hour
+                case (int)Sensors.TIMEBASE_UUR://hour
                     return 3600;
-                case 4://day
-                case 5:
+                case (int)Sensors.TIMEBASE_DAG://day
+                case (int)Sensors.TIMEBASE_24H:
                     return 86400;
             }
             return 1;

@@ -121,7 +121,7 @@ namespace Cyladex.SmartLogic {
                 table.mInstallations[0].mKey = int.Parse(attributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(2150)).Value);
             }
             catch (System.Exception) {
-                table.mSkin = 1;
+                table.mSkin = GuiTable.SKIN_CLASSIC;
                 table.mInstallations[0].mKey = 0;
             }
             try {
@@ -266,17 +266,17 @@ namespace Cyladex.SmartLogic {
                     System.Xml.XmlNode itemNode = elements[itemIndex];
                     System.Xml.XmlNamedNodeMap itemAttributes = itemNode.Attributes;
                     try {
-                        byte kind = 216;
+                        byte kind = (byte)be.cyladex.nbtbase.constants.Functions.GUI;
                         byte function = byte.Parse(GetAttribute(itemAttributes, BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3046), BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3056)));
                         short number = short.Parse(GetAttribute(itemAttributes, BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3062), BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3070)));
                         string username = "";
                         string password = "";
                         string url = "";
                         int videoCodec = 0;
-                        if ((function == 218)) {
+                        if ((function == (byte)be.cyladex.nbtbase.constants.Actions.IP_VIDEO_DOORPHONE)) {
                             table.mPages[pageIndex].mIsVideoDoorPhonePage = true;
                         }
-                        else if ((function == 113)) {
+                        else if ((function == (byte)be.cyladex.nbtbase.constants.Actions.CAM)) {
                             if (table.mInstallations[0].mVideoDoorPhones.ContainsKey(number)) {
                                 TTVideoDoorPhone phone = table.mInstallations[0].mVideoDoorPhones[number];
                                 username = phone.mUsername;
@@ -346,7 +346,7 @@ namespace Cyladex.SmartLogic {
                         int numberD = int.Parse(itemAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3598)).Value);
                         string textB = itemAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3614)).Value;
                         int numberE = int.Parse(itemAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3626)).Value);
-                        table.mPages[pageIndex].mItems.Add(new Item(1, 216, 0, 0, 0, 101, null, picture, text, flagA, flagB, sizeA, sizeB, numberA, numberB, numberC, numberD, textB, numberE, false, new System.Drawing.Rectangle(0, 0, 0, 0), false, false, "", linkedId, false, installation));
+                        table.mPages[pageIndex].mItems.Add(new Item(1, (byte)be.cyladex.nbtbase.constants.Functions.GUI, 0, 0, 0, (byte)be.cyladex.nbtbase.constants.Actions.GUI_GOTO, null, picture, text, flagA, flagB, sizeA, sizeB, numberA, numberB, numberC, numberD, textB, numberE, false, new System.Drawing.Rectangle(0, 0, 0, 0), false, false, "", linkedId, false, installation));
                     }
                     catch (System.Exception) {
                     }
@@ -372,15 +372,15 @@ namespace Cyladex.SmartLogic {
                 rangeD[0] = int.Parse(sensorAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3768)).Value);
                 rangeD[1] = int.Parse(sensorAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3780)).Value);
                 short number = short.Parse(sensorAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3792)).Value);
-                if (((sensorType == 7) || (sensorType == 102))) {
+                if (((sensorType == (int)be.cyladex.nbtbase.constants.Sensors.ANALOG) || (sensorType == (int)be.cyladex.nbtbase.constants.Sensors.WIND))) {
                     float valueA = float.Parse(sensorAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3800)).Value);
                     float valueB = float.Parse(sensorAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3810)).Value);
                     string textA = sensorAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3820)).Value;
                     int numberA = int.Parse(sensorAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3832)).Value);
                     int numberB = int.Parse(sensorAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3842)).Value);
-                    table.mInstallations[0].mSensors.Add(new be.cyladex.nbtbase.classes.TTAdres(central, (byte)20, number), new Sensor(sensorName, sensorType, rangeA, rangeB, rangeC, rangeD, valueA, valueB, textA, numberA, numberB));
+                    table.mInstallations[0].mSensors.Add(new be.cyladex.nbtbase.classes.TTAdres(central, (byte)be.cyladex.nbtbase.constants.Functions.SENSOR, number), new Sensor(sensorName, sensorType, rangeA, rangeB, rangeC, rangeD, valueA, valueB, textA, numberA, numberB));
                 }
-                else if (((sensorType == 9) || (sensorType == 8))) {
+                else if (((sensorType == (int)be.cyladex.nbtbase.constants.Sensors.POWER) || (sensorType == (int)be.cyladex.nbtbase.constants.Sensors.PULSE))) {
                     int numberA = int.Parse(sensorAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3854)).Value);
                     string textA = sensorAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3880)).Value;
                     string textB = sensorAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3892)).Value;
@@ -388,10 +388,10 @@ namespace Cyladex.SmartLogic {
                     bool flag = bool.Parse(sensorAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3918)).Value);
                     int numberC = int.Parse(sensorAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3946)).Value);
                     int numberD = int.Parse(sensorAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3978)).Value);
-                    table.mInstallations[0].mSensors.Add(new be.cyladex.nbtbase.classes.TTAdres(central, (byte)20, number), new Sensor(sensorName, sensorType, rangeA, rangeB, rangeC, rangeD, numberA, textA, textB, numberB, flag, numberC, numberD));
+                    table.mInstallations[0].mSensors.Add(new be.cyladex.nbtbase.classes.TTAdres(central, (byte)be.cyladex.nbtbase.constants.Functions.SENSOR, number), new Sensor(sensorName, sensorType, rangeA, rangeB, rangeC, rangeD, numberA, textA, textB, numberB, flag, numberC, numberD));
                 }
                 else {
-                    table.mInstallations[0].mSensors.Add(new be.cyladex.nbtbase.classes.TTAdres(central, (byte)20, number), new Sensor(sensorName, sensorType, rangeA, rangeB, rangeC, rangeD));
+                    table.mInstallations[0].mSensors.Add(new be.cyladex.nbtbase.classes.TTAdres(central, (byte)be.cyladex.nbtbase.constants.Functions.SENSOR, number), new Sensor(sensorName, sensorType, rangeA, rangeB, rangeC, rangeD));
                 }
             }
             nodes = this.mDocument.GetElementsByTagName(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3998));
@@ -402,7 +402,7 @@ namespace Cyladex.SmartLogic {
                 byte central = byte.Parse(audioAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(4032)).Value);
                 short number = short.Parse(audioAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(4042)).Value);
                 Audio audio = new Audio(audioName);
-                table.mInstallations[0].mAudio.Add(new be.cyladex.nbtbase.classes.TTAdres(central, (byte)31, number), audio);
+                table.mInstallations[0].mAudio.Add(new be.cyladex.nbtbase.classes.TTAdres(central, (byte)be.cyladex.nbtbase.constants.Functions.AUDZONE, number), audio);
                 try {
                     for (int sourceIndex = 0; (sourceIndex < 8); sourceIndex++) {
                         audio.mSources[sourceIndex] = audioAttributes.GetNamedItem((BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(4050) + sourceIndex)).Value;
@@ -423,7 +423,7 @@ namespace Cyladex.SmartLogic {
                 if ((rawNumber > 65536)) {
                     number = (short)(number & 65535);
                 }
-                table.mInstallations[0].mMotors.Add(new be.cyladex.nbtbase.classes.TTAdres(central, (byte)6, number), new Motor(motorName));
+                table.mInstallations[0].mMotors.Add(new be.cyladex.nbtbase.classes.TTAdres(central, (byte)be.cyladex.nbtbase.constants.Functions.MTRSTARTSTOP, number), new Motor(motorName));
             }
             nodes = this.mDocument.GetElementsByTagName(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(4108));
             for (int alarmIndex = 0; (alarmIndex < nodes.Count); alarmIndex++) {

@@ -52,38 +52,38 @@ namespace SmartLogic
 
                 // Absent attributes fall back to the defaults given, but a present, non-numeric
                 // value makes int.Parse throw.
-                guiTable.mHoogte = int.Parse(ReadAttributeFromXmlNode(node, "Height", "650"));
-                guiTable.mBreedte = int.Parse(ReadAttributeFromXmlNode(node, "Width", "800"));
+                guiTable.mHoogte = int.Parse(ReadAttributeFromXmlNode(node, HEIGHTPROPERTY, "650"));
+                guiTable.mBreedte = int.Parse(ReadAttributeFromXmlNode(node, WIDTHPROPERTY, "800"));
 
-                guiTable.mFullscreen = bool.Parse(ReadAttributeFromXmlNode(node, "FullScreen", "false"));
-                guiTable.mAudioFB = bool.Parse(ReadAttributeFromXmlNode(node, "AuditiveFeedback", "false"));
-                guiTable.mAlamrEditable = bool.Parse(ReadAttributeFromXmlNode(node, "AlarmsEditable", "false"));
+                guiTable.mFullscreen = bool.Parse(ReadAttributeFromXmlNode(node, FULLSCREENPROPERTY, "false"));
+                guiTable.mAudioFB = bool.Parse(ReadAttributeFromXmlNode(node, AUDIOFEEDBACKPROPERTY, "false"));
+                guiTable.mAlamrEditable = bool.Parse(ReadAttributeFromXmlNode(node, ALARMSEDITBALEPROPERTY, "false"));
 
-                String overviewName = ReadAttributeFromXmlNode(node, "OverviewName", "Overview page");
+                String overviewName = ReadAttributeFromXmlNode(node, OVERVIEWNAMEPROPERTY, "Overview page");
 
-                guiTable.mSkin = 3;
+                guiTable.mSkin = GuiTable.SKIN_MULTIGUI_SATINBLACK;
                 TTPage page = new TTPage(overviewName, CTXmlReader.FindOverviewFile(), Color.Black, 1);
                 guiTable.mPages.Add(page);
 
                 XmlNodeList connections = node.SelectNodes("Centrales/Central");
                 foreach (XmlNode connection in connections)
                 {
-                    string name = ReadAttributeFromXmlNode(connection, "Name", null);
-                    string subPageName = ReadAttributeFromXmlNode(connection, "Url", "");
+                    string name = ReadAttributeFromXmlNode(connection, NAMEPROPERTY, null);
+                    string subPageName = ReadAttributeFromXmlNode(connection, URLPROPERTY, "");
 
-                    int x = int.Parse(ReadAttributeFromXmlNode(connection, "XPosition", "128"));
-                    int y = int.Parse(ReadAttributeFromXmlNode(connection, "YPosition", "128"));
-                    int width = int.Parse(ReadAttributeFromXmlNode(connection, "Width", "128"));
-                    int height = int.Parse(ReadAttributeFromXmlNode(connection, "Height", "128"));
-                    int textLocation = int.Parse(ReadAttributeFromXmlNode(connection, "TextLocation", "3"));
+                    int x = int.Parse(ReadAttributeFromXmlNode(connection, XPOSITIONPROPERTY, "128"));
+                    int y = int.Parse(ReadAttributeFromXmlNode(connection, YPOSITIONPROPERTY, "128"));
+                    int width = int.Parse(ReadAttributeFromXmlNode(connection, WIDTHPROPERTY, "128"));
+                    int height = int.Parse(ReadAttributeFromXmlNode(connection, HEIGHTPROPERTY, "128"));
+                    int textLocation = int.Parse(ReadAttributeFromXmlNode(connection, TEXTLOCATIONPROPERTY, "3"));
 
-                    string overviewImageName = ReadAttributeFromXmlNode(connection, "OverviewImage", "");
-                    String text = ReadAttributeFromXmlNode(connection, "Text", "");
+                    string overviewImageName = ReadAttributeFromXmlNode(connection, OVERVIEWIMAGEPROPERTY, "");
+                    String text = ReadAttributeFromXmlNode(connection, TEXTPROPERTY, "");
 
                     string installationInfo = ReadAttributeFromXmlNode(connection, "InstallationInfo", null);
 
-                    bool textEnabled = bool.Parse(ReadAttributeFromXmlNode(connection, "TextEnabled", "true"));
-                    bool addedToOverviewPage = bool.Parse(ReadAttributeFromXmlNode(connection, "AddedToOverviewPage", "false"));
+                    bool textEnabled = bool.Parse(ReadAttributeFromXmlNode(connection, TEXTENABLEDPROPERTY, "true"));
+                    bool addedToOverviewPage = bool.Parse(ReadAttributeFromXmlNode(connection, ADDED_TO_OVERVIEW_PAGE_PROPERTY, "false"));
 
                     // Entries without AddedToOverviewPage="true" are skipped entirely.
                     if (addedToOverviewPage)

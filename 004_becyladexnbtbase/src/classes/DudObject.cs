@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using be.cyladex.nbtbase.constants;
 
 namespace be.cyladex.nbtbase.classes
 {
@@ -92,16 +93,16 @@ namespace be.cyladex.nbtbase.classes
             numberFormatInfo.NumberDecimalDigits = 1;
             switch (type)
             {
-                case 101:
-                case 104:
-                case 6:
-                case 1:
+                case (int)Sensors.IPSensor:
+                case (int)Sensors.Modbus:
+                case (int)Sensors.AIRZ:
+                case (int)Sensors.TEMP:
                     return val.ToString("N", numberFormatInfo) + " °C";
-                case 2:
+                case (int)Sensors.VOCHT:
                     return val + " %";
-                case 3:
-                case 4:
-                case 5:
+                case (int)Sensors.DARK:
+                case (int)Sensors.DIM:
+                case (int)Sensors.SUN:
                     // Light precision drops as values grow: 0.5 gives "0.50Lx", 12.3 gives
                     // "12.3Lx", 250.4 gives "250Lx".
                     if (val <= 1)
@@ -110,10 +111,10 @@ namespace be.cyladex.nbtbase.classes
                         return val.ToString("0.0") + "Lx";
                     else
                         return Math.Round(val, 0) + "Lx";
-                case 7:
-                case 8:
-                case 9:
-                case 102:
+                case (int)Sensors.ANALOG:
+                case (int)Sensors.PULSE:
+                case (int)Sensors.POWER:
+                case (int)Sensors.WIND:
                     return text;
             }
             return val.ToString();

@@ -1,4 +1,5 @@
 using System;
+using be.cyladex.nbtbase.constants;
 
 namespace be.cyladex.nbtbase.classes
 {
@@ -16,14 +17,14 @@ namespace be.cyladex.nbtbase.classes
         {
             switch (type)
             {
-                case 1:
-                case 6:
-                case 101:
-                case 104:
+                case (int)Sensors.TEMP:
+                case (int)Sensors.AIRZ:
+                case (int)Sensors.IPSensor:
+                case (int)Sensors.Modbus:
                     return value / 2f - 40;
-                case 3:
-                case 4:
-                case 5:
+                case (int)Sensors.DARK:
+                case (int)Sensors.DIM:
+                case (int)Sensors.SUN:
                     return (float)(Math.Pow(10, value / 40d) - 1);
             }
             return value;
