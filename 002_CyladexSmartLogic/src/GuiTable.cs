@@ -34,9 +34,9 @@ namespace Cyladex.SmartLogic
         public int MaiorType;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public GuiTable(bool d)
+        public GuiTable(bool valid)
         {
-            this.mValue = d;
+            this.mValue = valid;
             this.mPages = new List<TTPage>();
             this.mIconRefs = new SortedList<int, List<Item>>();
         }

@@ -175,37 +175,37 @@ namespace Cyladex.SmartLogic
         [MethodImpl(MethodImplOptions.NoInlining)]
         public string GetDisplayVal(double value)
         {
-            String mDisp = "";
+            String display = "";
             switch (this.mType)
             {
                 case (int)Sensors.TEMP:
                 case (int)Sensors.AIRZ:
                 case (int)Sensors.IPSensor:
-                    mDisp = value.ToString("0.0") + "\u00B0";
+                    display = value.ToString("0.0") + "\u00B0";
                     break;
                 case (int)Sensors.VOCHT:
                     // Humidity is truncated, so 55.9 shows as "55%".
-                    mDisp = (int)value + "%";
+                    display = (int)value + "%";
                     break;
                 case (int)Sensors.ANALOG:
                 case (int)Sensors.WIND:
-                    mDisp = this.Round(value);
+                    display = this.Round(value);
                     break;
                 case (int)Sensors.PULSE:
                 case (int)Sensors.POWER:
-                    mDisp = this.PulsCountFormatString(value);
+                    display = this.PulsCountFormatString(value);
                     break;
                 default:
-                    mDisp = this.LuxFormatString(value);
+                    display = this.LuxFormatString(value);
                     break;
             }
-            return mDisp;
+            return display;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public string GetDisplayVal(int value)
         {
-            String mDisp = "";
+            String display = "";
             double dVal;
             // Raw values from 32512 up are status codes, not readings. Unlisted codes show
             // "INVALID!", and 32767 and 32764 both show "Com. error".
@@ -214,25 +214,25 @@ namespace Cyladex.SmartLogic
                 switch (value)
                 {
                     case (int)Sensors.ERROR_SENS_NODATA:
-                        mDisp = "Com. error";
+                        display = "Com. error";
                         break;
                     case (int)Sensors.ERROR_SENS_NOLOOP:
-                        mDisp = "Com. busy";
+                        display = "Com. busy";
                         break;
                     case (int)Sensors.ERROR_SENS_NOMESS:
-                        mDisp = "No Com.";
+                        display = "No Com.";
                         break;
                     case (int)Sensors.ERROR_SENS_NOSENS:
-                        mDisp = "SHORT-CIRCUIT";
+                        display = "SHORT-CIRCUIT";
                         break;
                     case (int)Sensors.ERROR_SENS_NOPOWER:
-                        mDisp = "Com. error";
+                        display = "Com. error";
                         break;
                     case (int)Sensors.ERROR_SENS_VERSION:
-                        mDisp = "Sensor error";
+                        display = "Sensor error";
                         break;
                     default:
-                        mDisp = "INVALID!";
+                        display = "INVALID!";
                         break;
                 }
             }
@@ -244,30 +244,30 @@ namespace Cyladex.SmartLogic
                     case (int)Sensors.AIRZ:
                     case (int)Sensors.IPSensor:
                         // For example, raw 2981 gives 2981 / 10 - 273 = 25.1, shown as "25.1°".
-                        mDisp = ConvertSensValToTemp(value).ToString("0.0") + "\u00B0";
+                        display = ConvertSensValToTemp(value).ToString("0.0") + "\u00B0";
                         break;
                     case (int)Sensors.VOCHT:
-                        mDisp = ConvertSensValToHum(value) + "%";
+                        display = ConvertSensValToHum(value) + "%";
                         break;
                     case (int)Sensors.ANALOG:
                     case (int)Sensors.WIND:
                         // Rounded to mDecimals here, then Round pads or truncates it and adds the
                         // unit.
                         dVal = Math.Round(this.ConvertSensValToAnalog(value), this.mDecimals);
-                        mDisp = this.Round(dVal);
+                        display = this.Round(dVal);
                         break;
                     case (int)Sensors.PULSE:
                     case (int)Sensors.POWER:
                         dVal = Math.Round(this.ConvertSensValToPulse(value), this.mDecimals);
-                        mDisp = this.PulsCountFormatString(dVal);
+                        display = this.PulsCountFormatString(dVal);
                         break;
                     default:
                         double lval = ConvertSensValToLux(value);
-                        mDisp = LuxFormatString(lval);
+                        display = LuxFormatString(lval);
                         break;
                 }
             }
-            return mDisp;
+            return display;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

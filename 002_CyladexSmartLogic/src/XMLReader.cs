@@ -143,24 +143,24 @@ namespace Cyladex.SmartLogic {
                 int phoneNumber3 = int.Parse(phoneAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(2318)).Value);
                 string phoneText3 = phoneAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(2326)).Value;
                 string phoneText4 = "";
-                string phoneText5 = "";
-                string phoneText6 = "";
-                string phoneText7 = "";
-                int phoneOption = -1;
+                string phoneUrl = "";
+                string phoneUsername = "";
+                string phonePassword = "";
+                int phoneVideoCodec = -1;
                 try {
                     phoneText4 = phoneAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(2338)).Value;
-                    phoneText5 = GetAttribute(phoneAttributes, BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(2350), "");
-                    phoneText6 = GetAttribute(phoneAttributes, BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(2370), "");
-                    phoneText7 = GetAttribute(phoneAttributes, BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(2390), "");
-                    phoneOption = int.Parse(GetAttribute(phoneAttributes, BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(2410), BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(2434)));
+                    phoneUrl = GetAttribute(phoneAttributes, BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(2350), "");
+                    phoneUsername = GetAttribute(phoneAttributes, BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(2370), "");
+                    phonePassword = GetAttribute(phoneAttributes, BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(2390), "");
+                    phoneVideoCodec = int.Parse(GetAttribute(phoneAttributes, BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(2410), BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(2434)));
                 }
                 catch (System.Exception) {
                 }
-                if ((phoneText6.Equals("") && (phoneText7.Equals("") && (phoneText2 == null)))) {
-                    table.mInstallations[0].mVideoDoorPhones.Add(phoneId, new TTVideoDoorPhone(phoneText1, phoneText2, phoneNumber1, phoneNumber2, phoneNumber3, phoneText3, phoneText4, phoneText5));
+                if ((phoneUsername.Equals("") && (phonePassword.Equals("") && (phoneText2 == null)))) {
+                    table.mInstallations[0].mVideoDoorPhones.Add(phoneId, new TTVideoDoorPhone(phoneText1, phoneText2, phoneNumber1, phoneNumber2, phoneNumber3, phoneText3, phoneText4, phoneUrl));
                 }
                 else {
-                    table.mInstallations[0].mVideoDoorPhones.Add(phoneId, new TTVideoDoorPhone(phoneText1, phoneText2, phoneNumber1, phoneNumber2, phoneNumber3, phoneText3, phoneText4, phoneText5, phoneText6, phoneText7, phoneOption));
+                    table.mInstallations[0].mVideoDoorPhones.Add(phoneId, new TTVideoDoorPhone(phoneText1, phoneText2, phoneNumber1, phoneNumber2, phoneNumber3, phoneText3, phoneText4, phoneUrl, phoneUsername, phonePassword, phoneVideoCodec));
                 }
             }
             try {
@@ -168,10 +168,10 @@ namespace Cyladex.SmartLogic {
                 for (int centralIndex = 0; (centralIndex < centralNodes.Count); centralIndex++) {
                     System.Xml.XmlNode centralNode = centralNodes.Item(centralIndex);
                     System.Xml.XmlNamedNodeMap centralAttributes = centralNode.Attributes;
-                    string centralName = centralAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(2460)).Value;
-                    int centralValue = (int.Parse(centralAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(2482)).Value) + 1);
+                    string centralIpAddress = centralAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(2460)).Value;
+                    int centralPort = (int.Parse(centralAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(2482)).Value) + 1);
                     int centralId = int.Parse(centralAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(2498)).Value);
-                    table.mInstallations[0].mCentrales.Add(centralId, new TTCentrale(centralName, centralValue));
+                    table.mInstallations[0].mCentrales.Add(centralId, new TTCentrale(centralIpAddress, centralPort));
                 }
             }
             catch (System.Exception) {
@@ -200,7 +200,7 @@ namespace Cyladex.SmartLogic {
                         byte function = byte.Parse(itemAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(2614)).Value);
                         byte valueA = byte.Parse(itemAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(2624)).Value);
                         byte valueB = byte.Parse(itemAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(2634)).Value);
-                        byte valueC = byte.Parse(GetAttribute(itemAttributes, BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(2644), BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(2654)));
+                        byte action = byte.Parse(GetAttribute(itemAttributes, BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(2644), BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(2654)));
                         System.Collections.Generic.List<byte> parameters = new System.Collections.Generic.List<byte>();
                         int parameterIndex;
                         try {
@@ -219,22 +219,22 @@ namespace Cyladex.SmartLogic {
                         }
                         int picture = int.Parse(itemAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(2696)).Value);
                         string text = itemAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(2708)).Value;
-                        bool flagA = bool.Parse(itemAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(2718)).Value);
+                        bool showImage = bool.Parse(itemAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(2718)).Value);
                         bool flagB = bool.Parse(itemAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(2736)).Value);
-                        int sizeA = int.Parse(itemAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(2756)).Value);
-                        if ((sizeA == 0)) {
-                            sizeA = 32;
+                        int width = int.Parse(itemAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(2756)).Value);
+                        if ((width == 0)) {
+                            width = 32;
                         }
-                        int sizeB = int.Parse(itemAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(2776)).Value);
-                        if ((sizeB == 0)) {
-                            sizeB = 32;
+                        int height = int.Parse(itemAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(2776)).Value);
+                        if ((height == 0)) {
+                            height = 32;
                         }
-                        int numberA = int.Parse(itemAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(2798)).Value);
-                        int numberB = int.Parse(itemAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(2810)).Value);
+                        int x = int.Parse(itemAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(2798)).Value);
+                        int y = int.Parse(itemAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(2810)).Value);
                         int numberC = int.Parse(itemAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(2822)).Value);
                         int numberD = int.Parse(itemAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(2836)).Value);
-                        string textB = itemAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(2852)).Value;
-                        int numberE = int.Parse(itemAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(2864)).Value);
+                        string imageName = itemAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(2852)).Value;
+                        int textLocation = int.Parse(itemAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(2864)).Value);
                         bool flagC = bool.Parse(itemAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(2876)).Value);
                         int areaX = int.Parse(itemAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(2894)).Value);
                         int areaY = int.Parse(itemAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(2908)).Value);
@@ -255,7 +255,7 @@ namespace Cyladex.SmartLogic {
                         catch (System.Exception) {
                         }
                         if ((function != 0)) {
-                            table.mPages[pageIndex].mItems.Add(new Item(central, function, number, valueB, valueA, valueC, parameters.ToArray(), picture, text, flagA, flagB, sizeA, sizeB, numberA, numberB, numberC, numberD, textB, numberE, flagC, area, flagD, flagE, url, -1, flagF, installation));
+                            table.mPages[pageIndex].mItems.Add(new Item(central, function, number, valueB, valueA, action, parameters.ToArray(), picture, text, showImage, flagB, width, height, x, y, numberC, numberD, imageName, textLocation, flagC, area, flagD, flagE, url, -1, flagF, installation));
                         }
                     }
                     catch (System.Exception) {
@@ -266,17 +266,17 @@ namespace Cyladex.SmartLogic {
                     System.Xml.XmlNode itemNode = elements[itemIndex];
                     System.Xml.XmlNamedNodeMap itemAttributes = itemNode.Attributes;
                     try {
-                        byte kind = (byte)be.cyladex.nbtbase.constants.Functions.GUI;
-                        byte function = byte.Parse(GetAttribute(itemAttributes, BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3046), BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3056)));
+                        byte function = (byte)be.cyladex.nbtbase.constants.Functions.GUI;
+                        byte action = byte.Parse(GetAttribute(itemAttributes, BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3046), BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3056)));
                         short number = short.Parse(GetAttribute(itemAttributes, BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3062), BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3070)));
                         string username = "";
                         string password = "";
                         string url = "";
                         int videoCodec = 0;
-                        if ((function == (byte)be.cyladex.nbtbase.constants.Actions.IP_VIDEO_DOORPHONE)) {
+                        if ((action == (byte)be.cyladex.nbtbase.constants.Actions.IP_VIDEO_DOORPHONE)) {
                             table.mPages[pageIndex].mIsVideoDoorPhonePage = true;
                         }
-                        else if ((function == (byte)be.cyladex.nbtbase.constants.Actions.CAM)) {
+                        else if ((action == (byte)be.cyladex.nbtbase.constants.Actions.CAM)) {
                             if (table.mInstallations[0].mVideoDoorPhones.ContainsKey(number)) {
                                 TTVideoDoorPhone phone = table.mInstallations[0].mVideoDoorPhones[number];
                                 username = phone.mUsername;
@@ -290,16 +290,16 @@ namespace Cyladex.SmartLogic {
                         }
                         int picture = int.Parse(itemAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3092)).Value);
                         string text = itemAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3104)).Value;
-                        bool flagA = bool.Parse(itemAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3114)).Value);
+                        bool showImage = bool.Parse(itemAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3114)).Value);
                         bool flagB = bool.Parse(itemAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3132)).Value);
-                        int sizeA = int.Parse(itemAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3152)).Value);
-                        int sizeB = int.Parse(itemAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3172)).Value);
-                        int numberA = int.Parse(itemAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3194)).Value);
-                        int numberB = int.Parse(itemAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3206)).Value);
+                        int width = int.Parse(itemAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3152)).Value);
+                        int height = int.Parse(itemAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3172)).Value);
+                        int x = int.Parse(itemAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3194)).Value);
+                        int y = int.Parse(itemAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3206)).Value);
                         int numberC = int.Parse(itemAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3218)).Value);
                         int numberD = int.Parse(itemAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3232)).Value);
-                        string textB = itemAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3248)).Value;
-                        int numberE = int.Parse(itemAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3260)).Value);
+                        string imageName = itemAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3248)).Value;
+                        int textLocation = int.Parse(itemAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3260)).Value);
                         bool flagC = bool.Parse(itemAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3272)).Value);
                         int areaX = int.Parse(itemAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3290)).Value);
                         int areaY = int.Parse(itemAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3304)).Value);
@@ -319,7 +319,7 @@ namespace Cyladex.SmartLogic {
                         }
                         catch (System.Exception) {
                         }
-                        Item item = new Item(1, kind, 0, 0, 0, function, null, picture, text, flagA, flagB, sizeA, sizeB, numberA, numberB, numberC, numberD, textB, numberE, flagC, area, flagD, flagE, url, -1, flagF, installation);
+                        Item item = new Item(1, function, 0, 0, 0, action, null, picture, text, showImage, flagB, width, height, x, y, numberC, numberD, imageName, textLocation, flagC, area, flagD, flagE, url, -1, flagF, installation);
                         item.mUsername = username;
                         item.mPasswoord = password;
                         item.mVideoCodec = videoCodec;
@@ -336,17 +336,17 @@ namespace Cyladex.SmartLogic {
                         int linkedId = int.Parse(itemAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3444)).Value);
                         int picture = int.Parse(itemAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3458)).Value);
                         string text = itemAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3470)).Value;
-                        bool flagA = bool.Parse(itemAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3480)).Value);
+                        bool showImage = bool.Parse(itemAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3480)).Value);
                         bool flagB = bool.Parse(itemAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3498)).Value);
-                        int sizeA = int.Parse(itemAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3518)).Value);
-                        int sizeB = int.Parse(itemAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3538)).Value);
-                        int numberA = int.Parse(itemAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3560)).Value);
-                        int numberB = int.Parse(itemAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3572)).Value);
+                        int width = int.Parse(itemAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3518)).Value);
+                        int height = int.Parse(itemAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3538)).Value);
+                        int x = int.Parse(itemAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3560)).Value);
+                        int y = int.Parse(itemAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3572)).Value);
                         int numberC = int.Parse(itemAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3584)).Value);
                         int numberD = int.Parse(itemAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3598)).Value);
-                        string textB = itemAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3614)).Value;
-                        int numberE = int.Parse(itemAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3626)).Value);
-                        table.mPages[pageIndex].mItems.Add(new Item(1, (byte)be.cyladex.nbtbase.constants.Functions.GUI, 0, 0, 0, (byte)be.cyladex.nbtbase.constants.Actions.GUI_GOTO, null, picture, text, flagA, flagB, sizeA, sizeB, numberA, numberB, numberC, numberD, textB, numberE, false, new System.Drawing.Rectangle(0, 0, 0, 0), false, false, "", linkedId, false, installation));
+                        string imageName = itemAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3614)).Value;
+                        int textLocation = int.Parse(itemAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3626)).Value);
+                        table.mPages[pageIndex].mItems.Add(new Item(1, (byte)be.cyladex.nbtbase.constants.Functions.GUI, 0, 0, 0, (byte)be.cyladex.nbtbase.constants.Actions.GUI_GOTO, null, picture, text, showImage, flagB, width, height, x, y, numberC, numberD, imageName, textLocation, false, new System.Drawing.Rectangle(0, 0, 0, 0), false, false, "", linkedId, false, installation));
                     }
                     catch (System.Exception) {
                     }
@@ -357,41 +357,41 @@ namespace Cyladex.SmartLogic {
                 System.Xml.XmlNode sensorNode = nodes[sensorIndex];
                 System.Xml.XmlNamedNodeMap sensorAttributes = sensorNode.Attributes;
                 string sensorName = sensorAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3662)).Value;
-                int[] rangeA = new int[2];
-                int[] rangeB = new int[2];
-                int[] rangeC = new int[2];
-                int[] rangeD = new int[2];
+                int[] fnc = new int[2];
+                int[] ld1 = new int[2];
+                int[] ld2 = new int[2];
+                int[] ld3 = new int[2];
                 int sensorType = int.Parse(sensorAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3674)).Value);
                 byte central = byte.Parse(sensorAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3686)).Value);
-                rangeA[0] = int.Parse(sensorAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3696)).Value);
-                rangeA[1] = int.Parse(sensorAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3708)).Value);
-                rangeB[0] = int.Parse(sensorAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3720)).Value);
-                rangeB[1] = int.Parse(sensorAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3732)).Value);
-                rangeC[0] = int.Parse(sensorAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3744)).Value);
-                rangeC[1] = int.Parse(sensorAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3756)).Value);
-                rangeD[0] = int.Parse(sensorAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3768)).Value);
-                rangeD[1] = int.Parse(sensorAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3780)).Value);
+                fnc[0] = int.Parse(sensorAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3696)).Value);
+                fnc[1] = int.Parse(sensorAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3708)).Value);
+                ld1[0] = int.Parse(sensorAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3720)).Value);
+                ld1[1] = int.Parse(sensorAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3732)).Value);
+                ld2[0] = int.Parse(sensorAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3744)).Value);
+                ld2[1] = int.Parse(sensorAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3756)).Value);
+                ld3[0] = int.Parse(sensorAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3768)).Value);
+                ld3[1] = int.Parse(sensorAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3780)).Value);
                 short number = short.Parse(sensorAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3792)).Value);
                 if (((sensorType == (int)be.cyladex.nbtbase.constants.Sensors.ANALOG) || (sensorType == (int)be.cyladex.nbtbase.constants.Sensors.WIND))) {
-                    float valueA = float.Parse(sensorAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3800)).Value);
-                    float valueB = float.Parse(sensorAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3810)).Value);
-                    string textA = sensorAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3820)).Value;
-                    int numberA = int.Parse(sensorAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3832)).Value);
-                    int numberB = int.Parse(sensorAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3842)).Value);
-                    table.mInstallations[0].mSensors.Add(new be.cyladex.nbtbase.classes.TTAdres(central, (byte)be.cyladex.nbtbase.constants.Functions.SENSOR, number), new Sensor(sensorName, sensorType, rangeA, rangeB, rangeC, rangeD, valueA, valueB, textA, numberA, numberB));
+                    float min = float.Parse(sensorAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3800)).Value);
+                    float max = float.Parse(sensorAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3810)).Value);
+                    string unit = sensorAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3820)).Value;
+                    int decimals = int.Parse(sensorAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3832)).Value);
+                    int signal = int.Parse(sensorAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3842)).Value);
+                    table.mInstallations[0].mSensors.Add(new be.cyladex.nbtbase.classes.TTAdres(central, (byte)be.cyladex.nbtbase.constants.Functions.SENSOR, number), new Sensor(sensorName, sensorType, fnc, ld1, ld2, ld3, min, max, unit, decimals, signal));
                 }
                 else if (((sensorType == (int)be.cyladex.nbtbase.constants.Sensors.POWER) || (sensorType == (int)be.cyladex.nbtbase.constants.Sensors.PULSE))) {
-                    int numberA = int.Parse(sensorAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3854)).Value);
-                    string textA = sensorAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3880)).Value;
-                    string textB = sensorAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3892)).Value;
-                    int numberB = int.Parse(sensorAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3908)).Value);
-                    bool flag = bool.Parse(sensorAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3918)).Value);
-                    int numberC = int.Parse(sensorAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3946)).Value);
-                    int numberD = int.Parse(sensorAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3978)).Value);
-                    table.mInstallations[0].mSensors.Add(new be.cyladex.nbtbase.classes.TTAdres(central, (byte)be.cyladex.nbtbase.constants.Functions.SENSOR, number), new Sensor(sensorName, sensorType, rangeA, rangeB, rangeC, rangeD, numberA, textA, textB, numberB, flag, numberC, numberD));
+                    int pulsesPerUnit = int.Parse(sensorAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3854)).Value);
+                    string unit = sensorAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3880)).Value;
+                    string rtUnit = sensorAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3892)).Value;
+                    int decimals = int.Parse(sensorAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3908)).Value);
+                    bool showRealTime = bool.Parse(sensorAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3918)).Value);
+                    int rtUnitsPerUnit = int.Parse(sensorAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3946)).Value);
+                    int timeBase = int.Parse(sensorAttributes.GetNamedItem(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3978)).Value);
+                    table.mInstallations[0].mSensors.Add(new be.cyladex.nbtbase.classes.TTAdres(central, (byte)be.cyladex.nbtbase.constants.Functions.SENSOR, number), new Sensor(sensorName, sensorType, fnc, ld1, ld2, ld3, pulsesPerUnit, unit, rtUnit, decimals, showRealTime, rtUnitsPerUnit, timeBase));
                 }
                 else {
-                    table.mInstallations[0].mSensors.Add(new be.cyladex.nbtbase.classes.TTAdres(central, (byte)be.cyladex.nbtbase.constants.Functions.SENSOR, number), new Sensor(sensorName, sensorType, rangeA, rangeB, rangeC, rangeD));
+                    table.mInstallations[0].mSensors.Add(new be.cyladex.nbtbase.classes.TTAdres(central, (byte)be.cyladex.nbtbase.constants.Functions.SENSOR, number), new Sensor(sensorName, sensorType, fnc, ld1, ld2, ld3));
                 }
             }
             nodes = this.mDocument.GetElementsByTagName(BpC3Jc8rF8lxER6TdL.fpFpLsHNxkUdtPl94j.A5t1mWUiv(3998));

@@ -154,7 +154,7 @@ namespace SmartLogic
             }
         }
 
-        private Installation readSubInstallation(GuiTable page1, String name, String url)
+        private Installation readSubInstallation(GuiTable overviewTable, String name, String url)
         {
             try
             {
@@ -167,16 +167,16 @@ namespace SmartLogic
                 if (!Uri.TryCreate(url, UriKind.Absolute, out uriResult))
                     throw new Exception("");
 
-                GuiTable page2 = reader.Read(url);
+                GuiTable subTable = reader.Read(url);
 
                 // Only the first page and the first installation of the sub-file are used.
-                page2.mPages[0].mName = name;
+                subTable.mPages[0].mName = name;
                 // This is set before the page is added, so the key equals the page count after the
                 // add.
-                page2.mPages[0].mKey = page1.mPages.Count+1;
-                page2.mPages[0].mSrc = page2.mPages[0].mSrc.Replace("Images\\CentrepPage\\Arrows.png", name);
+                subTable.mPages[0].mKey = overviewTable.mPages.Count+1;
+                subTable.mPages[0].mSrc = subTable.mPages[0].mSrc.Replace("Images\\CentrepPage\\Arrows.png", name);
 
-                foreach (Item item in page2.mPages[0].mItems)
+                foreach (Item item in subTable.mPages[0].mItems)
                 {
                     // Image paths are rewritten only for items that show an image.
                     if (item.mShowImage)
@@ -185,12 +185,12 @@ namespace SmartLogic
                     }
                 }
 
-                page2.mInstallations[0].mName = name;
-                page2.mInstallations[0].mControlTower = true;
+                subTable.mInstallations[0].mName = name;
+                subTable.mInstallations[0].mControlTower = true;
 
-                page1.mPages.Add(page2.mPages[0]);
+                overviewTable.mPages.Add(subTable.mPages[0]);
 
-                return page2.mInstallations[0];
+                return subTable.mInstallations[0];
             }
             catch (Exception)
             {

@@ -153,13 +153,13 @@ namespace be.cyladex.nbtbase.classes
 
             int IComparer<TTAdres>.Compare(TTAdres a1, TTAdres a2)
             {
-                byte x1fclass = a1.GetScreenFunction();
-                byte x2fclass = a2.GetScreenFunction();
+                byte screenFunction1 = a1.GetScreenFunction();
+                byte screenFunction2 = a2.GetScreenFunction();
 
-                int l1i = (x1fclass << 16) | ((a1.Centrale << 12) | (ushort)a1.mNr);
-                int l2i = (x2fclass << 16) | ((a2.Centrale << 12) | (ushort)a2.mNr);
+                int key1 = (screenFunction1 << 16) | ((a1.Centrale << 12) | (ushort)a1.mNr);
+                int key2 = (screenFunction2 << 16) | ((a2.Centrale << 12) | (ushort)a2.mNr);
 
-                return l1i.CompareTo(l2i);
+                return key1.CompareTo(key2);
             }
 
             #endregion
